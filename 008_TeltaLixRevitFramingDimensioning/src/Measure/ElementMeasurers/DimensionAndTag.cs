@@ -1,0 +1,27 @@
+using Autodesk.Revit.DB;
+
+namespace TeltaLix.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers;
+
+/// <summary>
+/// Pairs a placed dimension with its tag; both properties are settable and no null check is made.
+/// </summary>
+public class DimensionAndTag
+{
+    public Dimension Dimension
+    {
+        get;
+        set;
+    }
+
+    public IndependentTag Tag
+    {
+        get;
+        set;
+    }
+
+    public DimensionAndTag(Dimension dimension, IndependentTag tag)
+    {
+        Dimension = dimension;
+        Tag = tag;
+    }
+}
