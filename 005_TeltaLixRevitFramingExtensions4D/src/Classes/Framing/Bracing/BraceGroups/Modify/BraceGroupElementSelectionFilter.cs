@@ -1,5 +1,4 @@
 using TeltaLix.Revit.FramingExtensions4D.Classes.DataClasses;
-using TeltaLix.Revit.FramingExtensions4D.Classes.Selection;
 using TeltaLix.Revit.FramingExtensions4D.Classes.Services.Search;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
