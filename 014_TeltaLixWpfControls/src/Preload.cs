@@ -1,0 +1,8 @@
+namespace TeltaLix.Wpf.Controls;
+
+/// <summary>
+/// Constructed by the preloader so that this assembly is loaded before XAML needs it.
+/// </summary>
+public class Preload
+{
+}

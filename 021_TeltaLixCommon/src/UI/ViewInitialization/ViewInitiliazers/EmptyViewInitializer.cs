@@ -1,0 +1,13 @@
+using System.Windows;
+
+namespace TeltaLix.Common.UI.ViewInitialization.ViewInitiliazers;
+
+/// <summary>
+/// Leaves the window as it is.
+/// </summary>
+public class EmptyViewInitializer : IViewInitializer
+{
+    public void InitializeView(Window window)
+    {
+    }
+}
