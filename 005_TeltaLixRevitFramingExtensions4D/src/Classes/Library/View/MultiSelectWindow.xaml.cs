@@ -1,13 +1,8 @@
-using TeltaLix.CollectionExtensions;
-using TeltaLix.WorkshopDrawings.Elementy.Details;
-using TeltaLix.WorkshopDrawings.Dimensions.Framings;
 using TeltaLix.Wpf.Extensions;
 using TeltaLix.Wpf.Preload;
 using System.Windows;
 using System.Windows.Controls;
 using TeltaLix.Wpf.Controls;
-using System.Collections.Immutable;
-using System.Runtime.Caching;
 using System.Security.Cryptography;
 
 namespace TeltaLix.Revit.FramingExtensions4D.Classes.Library.View

@@ -1,12 +1,7 @@
 using TeltaLix.Wpf.Extensions;
 using TeltaLix.Wpf.Preload;
-using TeltaLix.Wpf.Styles.DataTypes.Fonts;
-using TeltaLix.Wpf.Styles.DataTypes.Margins;
-using TeltaLix.Wpf.Styles.DataTypes.Paddings;
-using TeltaLix.Wpf.Styles.VisualTreeHelperExtentions;
 using System.Windows;
 using System.Windows.Controls;
-using TeltaLix.Wpf.CompoundUserControls;
 using TeltaLix.Wpf.Controls;
 
 namespace TeltaLix.Revit.FramingExtensions4D.Classes.Library.View

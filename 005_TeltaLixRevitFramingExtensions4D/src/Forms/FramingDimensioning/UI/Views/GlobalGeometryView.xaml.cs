@@ -1,4 +1,3 @@
-using TeltaLix.Wpf.Styles.Controls.Panels;
 using System.Windows.Controls;
 
 namespace TeltaLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views

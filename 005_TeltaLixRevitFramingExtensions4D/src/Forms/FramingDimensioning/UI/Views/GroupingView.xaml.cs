@@ -1,13 +1,6 @@
-using TeltaLix.GeometryAnalyzer.Models;
-using TeltaLix.GeometryAnalyzer.ViewModel;
-using TeltaLix.GlobalConstants.Commands;
 using TeltaLix.HelpWindow;
-using TeltaLix.HelpWindow.Presenters;
-using TeltaLix.Revit.Extentions.HostEvents;
-using TeltaLix.Utilities.Exceptions.Wpf;
 using System.Windows;
 using System.Windows.Controls;
-using TestWindows;
 
 namespace TeltaLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 {

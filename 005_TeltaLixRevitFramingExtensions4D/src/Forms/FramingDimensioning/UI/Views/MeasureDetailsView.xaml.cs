@@ -1,5 +1,4 @@
 using TeltaLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-using TeltaLix.Wpf.Styles.Controls.Panels;
 using System.Windows.Controls;
 
 namespace TeltaLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
