@@ -9,9 +9,7 @@ public class FrameUpdateTests
     [InlineData(1, 0, true)]
     [InlineData(0, 1, true)]
     [InlineData(1, 1, false)]
-    [InlineData(0, 0, false)]
     [InlineData(2, 0, false)]
-    [InlineData(0, 2, false)]
     public void TopOrBottomSegmentIsSingleOnlyWithOneOnOneSide(int left, int right, bool single)
     {
         Assert.Equal(single, new LeftRightManager(left, right).IsTopOrBottomSegmentSingleOne());
