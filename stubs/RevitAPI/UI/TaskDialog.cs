@@ -9,16 +9,3 @@ namespace Autodesk.Revit.UI
             Console.WriteLine(title + ": " + mainInstruction);
     }
 }
-
-namespace Autodesk.Revit.UI.Selection
-{
-    using Autodesk.Revit.DB;
-
-    /// <summary>Asked by the host for each element or reference under the cursor while picking.</summary>
-    public interface ISelectionFilter
-    {
-        bool AllowElement(Element elem);
-
-        bool AllowReference(Reference reference, XYZ position);
-    }
-}
