@@ -25,11 +25,11 @@ public class ColorConversionTests
     }
 
     [Fact]
-    public void HueOfOneGivesGrey()
+    public void HueOfOneGivesTheColourOfHueZero()
     {
         Color color = ColorRGB.FromHSL(1, 1, 0.5);
 
-        Assert.Equal(Color.FromArgb(255, 128, 128, 128), color);
+        Assert.Equal((Color)ColorRGB.FromHSL(0, 1, 0.5), color);
     }
 
     [Fact]

@@ -118,9 +118,9 @@ namespace TeltaLix.Utilities.ColorUtilities
                 var mid1 = m + vsf;
                 var mid2 = v - vsf;
 
-                // H=1 gives sextant 6 and H<0 gives a negative sextant. Neither matches a case, so
-                // r, g and b stay at L and the result is grey.
-                switch (sextant)
+                // H=1 gives sextant 6, which wraps to sector 0 as hue is a circle. H<0 gives a
+                // negative sextant, which matches no case, so r, g and b stay at L and the result is grey.
+                switch (sextant % 6)
                 {
                     case 0:
                         r = v;
