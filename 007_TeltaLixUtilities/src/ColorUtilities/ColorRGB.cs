@@ -118,11 +118,12 @@ namespace TeltaLix.Utilities.ColorUtilities
                 var mid1 = m + vsf;
                 var mid2 = v - vsf;
 
-                // H=1 gives sextant 6, which wraps to sector 0 as hue is a circle. H<0 gives a
-                // negative sextant, which matches no case, so r, g and b stay at L and the result is grey.
-                switch (sextant % 6)
+                // H=1 gives sextant 6, which is sector 0 again as hue is a circle. H<0 gives a negative
+                // sextant, which matches no case, so r, g and b stay at L and the result is grey.
+                switch (sextant)
                 {
                     case 0:
+                    case 6:
                         r = v;
                         g = mid1;
                         b = m;
