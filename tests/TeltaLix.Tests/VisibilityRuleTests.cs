@@ -37,4 +37,16 @@ public class VisibilityRuleTests
         Assert.False(vm.IsMainGeomentryFrontReadOnly);
         Assert.True(vm.Front);
     }
+
+    [Fact]
+    public void CopyConstructorKeepsThePrecastConcreteFlag()
+    {
+        var from = new VisibilityVM { Back = true, Front = false, IncludePrecastConcreateToConreate = true };
+
+        var copy = new VisibilityVM(from);
+
+        Assert.True(copy.Back);
+        Assert.False(copy.Front);
+        Assert.True(copy.IncludePrecastConcreateToConreate);
+    }
 }

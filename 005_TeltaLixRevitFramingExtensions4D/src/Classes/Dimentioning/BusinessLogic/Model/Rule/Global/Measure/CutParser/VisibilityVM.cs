@@ -17,13 +17,14 @@ public class VisibilityVM : INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Copies through the setters, so each copied value raises PropertyChanged on the new instance.
+    /// Copies through the setters, so Back, Front and Side each raise PropertyChanged on the new instance.
     /// </summary>
     public VisibilityVM(VisibilityVM from)
     {
         Back = from.Back;
         Front = from.Front;
         Side = from.Side;
+        IncludePrecastConcreateToConreate = from.IncludePrecastConcreateToConreate;
     }
 
     public bool Front
