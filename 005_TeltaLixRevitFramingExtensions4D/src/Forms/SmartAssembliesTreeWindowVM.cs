@@ -79,12 +79,12 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
             {
 
             }
-            // Routes to the visibility object's own handler, not this window's, so these changes
-            // do not refresh the tab images.
+            // The visibility object keeps its own front rule, and this window refreshes the tab
+            // images.
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
 
 
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
             // Only items already in the list are subscribed. Items added to Priority later do not
             // trigger a refresh.

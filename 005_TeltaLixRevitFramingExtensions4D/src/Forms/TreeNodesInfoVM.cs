@@ -27,7 +27,7 @@ public class TreeNodesInfoVM
 
     private TreeNodeInfoVM _wallFraming = new TreeNodeInfoVM("Wall Framing", @"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Common_Settings.png", "WallFraming", "OpeningFrame");
 
-    private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), @"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", @"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png");
+    private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), @"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", "WindowFraming");
 
     private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming"), @"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Door_Framing.png", "DoorFraming", "DoorFraming");
 
