@@ -62,7 +62,15 @@ namespace TeltaLix.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);
+                        // A name the view refuses leaves its old name, which the check below
+                        // logs and reports as a failure.
+                        try
+                        {
+                            view.SetViewName(viewNamePrefix + name);
+                        }
+                        catch
+                        {
+                        }
                     }
                     // Success is judged against the requested name only, so a view that received a
                     // numbered variant still returns false here.
@@ -78,6 +86,7 @@ namespace TeltaLix.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch
             {
+                return false;
             }
             return true;
         }
