@@ -22,16 +22,10 @@ namespace TeltaLix.Geometry
 
         public int GetHashCode(Line obj)
         {
-            try
-            {
-                // The hash follows the order of end points 0 and 1 and their text form, so lines
-                // counted as equal must give the same text here.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
-            }
-            catch { }
-            // Used when reading an end point throws; falls back to the line object's own hash
-            // code.
-            return obj.GetHashCode();
+            // Lines counted as equal may hold their end points in either order and differ within
+            // tolerance, so no hash of the end points agrees for all of them. Every line shares
+            // one hash, and Equals decides.
+            return 0;
         }
         #endregion
     }
