@@ -286,10 +286,11 @@ namespace TeltaLix.Utilities.AppDomainUtils
             {
                 //Create new folderstructure
 
-                //Split FileString to folder structure and filename
+                //Split FileString to folder structure and filename; the last part is the file
                 string[] strFileArray = FileName.Split('\\');
                 string strFolderstructure = Folder;
-                for (int i = 0; i <= strFileArray.Length - 1; i++)
+                Directory.CreateDirectory(Folder);
+                for (int i = 0; i < strFileArray.Length - 1; i++)
                 {
                     strFolderstructure = strFolderstructure + "\\" + strFileArray[i];
                     if (!Directory.Exists(strFolderstructure))
@@ -741,7 +742,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Deserialize Xml, returning null on errors
+        /// Deserialize Xml, returning null on errors when catchExceptions is true
         /// </summary>
         /// <param name="oSerializationClass"></param>
         /// <param name="sFileName"></param>
@@ -763,6 +764,10 @@ namespace TeltaLix.Utilities.AppDomainUtils
             }
             catch
             {
+                if (!catchExceptions)
+                {
+                    throw;
+                }
                 return null;
             }
         }
@@ -784,22 +789,23 @@ namespace TeltaLix.Utilities.AppDomainUtils
             return GetFileName(sFileName, false);
         }
 
-        public static void RenameFile(string pathOld, string pathNew)
+        public static bool RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string oldFile = GetFileName(pathOld, false);
-                string newFile = GetFileName(pathNew, true);
+                string newFile = GetFileName(pathNew, false);
 
-                // The target is cleared first, because File.Copy without overwrite throws if it
-                // exists. Any failure is ignored, so the old file may remain.
-                File.Copy(oldFile, newFile);
+                // The copy overwrites the target, so the target is replaced only once the copy
+                // works. A failure returns false and may leave the old file.
+                File.Copy(oldFile, newFile, true);
                 File.Delete(oldFile);
             }
             catch
             {
-
+                return false;
             }
+            return true;
         }
 
         public static void SerializeXmlWithPath(object oSerializationObject, string fullPath)

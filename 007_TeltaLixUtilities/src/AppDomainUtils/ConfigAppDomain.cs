@@ -254,8 +254,8 @@ namespace TeltaLix.Utilities.AppDomainUtils
             try
             {
                 var url = GetHelpUrl();
-                // GetHelpUrl defaults to "", never null, so an unset URL still reaches OpenLink.
-                if (url != null)
+                // GetHelpUrl defaults to "", so an unset URL skips OpenLink.
+                if (!string.IsNullOrEmpty(url))
                 {
                     HttpLinkLauncher.OpenLink(url);
                 }
