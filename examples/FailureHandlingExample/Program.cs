@@ -35,7 +35,7 @@ internal static class Program
 
     private static void Commit(string what, params FailureMessageAccessor[] failures)
     {
-        var result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Frame walls", failures));
+        var result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(failures));
         Console.WriteLine($"Commit with {what}: {result}");
     }
 

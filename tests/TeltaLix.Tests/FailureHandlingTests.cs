@@ -17,7 +17,7 @@ public class FailureHandlingTests
         Console.SetOut(shown);
         try
         {
-            var result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Frame walls", failures));
+            var result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(failures));
             return (result, shown.ToString());
         }
         finally

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using System;
 using System.Collections.Generic;
 using Autodesk.Revit.UI;
 
@@ -13,18 +12,14 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 {
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
 	{
-        List<FailureResolutionType> failureResolutionTypes = new();
-        List<FailureMessageAccessor> theFailuresList = new();
-
         IList<FailureMessageAccessor> failureMessagesAccessorList = failuresAccessor.GetFailureMessages();
-        FailureDefinitionId cannotMakeTypeBrecessionDefinition = BuiltInFailures.FamilyFailures.CannotMakeTypeCB;
-        String transactionNameTxt = failuresAccessor.GetTransactionName();
+        FailureDefinitionId cannotMakeTypeDefinition = BuiltInFailures.FamilyFailures.CannotMakeTypeCB;
 
-        foreach (FailureMessageAccessor failureMessageAccEA in failureMessagesAccessorList)
+        foreach (FailureMessageAccessor failureMessageAccessor in failureMessagesAccessorList)
         {
             // The count grows each time Revit retries a resolution on this failure, so the limit
             // stops endless resolve-and-recheck loops.
-            List<FailureResolutionType> failureResolutionTypeList = failuresAccessor.GetAttemptedResolutionTypes(failureMessageAccEA);
+            List<FailureResolutionType> failureResolutionTypeList = failuresAccessor.GetAttemptedResolutionTypes(failureMessageAccessor);
 
             // Check failure count
             if (failureResolutionTypeList.Count >= 3)
@@ -35,7 +30,7 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
             }
 
             // Check failure resolution
-            if (failureMessageAccEA.GetFailureDefinitionId() == cannotMakeTypeBrecessionDefinition)
+            if (failureMessageAccessor.GetFailureDefinitionId() == cannotMakeTypeDefinition)
             {
                 // Rolls back without a dialog, unlike the retry limit above.
                 return FailureProcessingResult.ProceedWithRollBack;

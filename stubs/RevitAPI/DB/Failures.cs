@@ -66,18 +66,11 @@ namespace Autodesk.Revit.DB
     /// <summary>The failures of one transaction as the host hands them to a preprocessor.</summary>
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly IList<FailureMessageAccessor> _messages;
 
-        public FailuresAccessor(string transactionName, IList<FailureMessageAccessor> messages)
-        {
-            _transactionName = transactionName;
-            _messages = messages;
-        }
+        public FailuresAccessor(IList<FailureMessageAccessor> messages) => _messages = messages;
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages;
-
-        public string GetTransactionName() => _transactionName;
 
         public List<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure) =>
             failure.AttemptedResolutions.ToList();
