@@ -93,7 +93,7 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
 
             // Runs after the subscriptions. A change raised before this finds TreeNodes empty and
             // refreshes nothing.
-            TestInit();
+            InitTreeNodes();
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
         /// Dimensioning Priority &amp; Notes, Note Positioning. The Add order is the order in
         /// TreeNodes and in each tab collection.
         /// </summary>
-        private void TestInit()
+        private void InitTreeNodes()
         {
             var TabMainGeometry_CommonDimensioning = new CommonDimensioningInViewTabProvider();
 
@@ -220,7 +220,7 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string tmp = "DimensionPrioritySide";
+                string imageName = "DimensionPrioritySide";
 
 
 
@@ -229,40 +229,40 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
                 {
                     // Find returns the first selected item in list order. If several are selected,
                     // the earliest one decides the image.
-                    var find = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
-                    if (find != null)
+                    var selectedPriority = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
+                    if (selectedPriority != null)
                     {
-                        switch (find.Item)
+                        switch (selectedPriority.Item)
                         {
                             case DimensionableItemType.Ignore:
                                 break;
                             case DimensionableItemType.HorizontalElement:
-                                tmp += "HE";
+                                imageName += "HE";
                                 break;
                             case DimensionableItemType.OpeningOrCut:
-                                tmp += "OO";
+                                imageName += "OO";
                                 break;
                             case DimensionableItemType.HorizontalHost:
-                                tmp += "HH";
+                                imageName += "HH";
                                 break;
                             case DimensionableItemType.ThinDimension:
-                                tmp += "TD";
+                                imageName += "TD";
                                 break;
                             case DimensionableItemType.AnyPrefabricatedItem:
                                 break;
                             case DimensionableItemType.StandformConnector:
-                                tmp += "SC";
+                                imageName += "SC";
                                 break;
                             case DimensionableItemType.PrefabricatedConnector:
-                                tmp += "PC";
+                                imageName += "PC";
                                 break;
                             case DimensionableItemType.NonStandformConnector:
-                                tmp += "NC";
+                                imageName += "NC";
                                 break;
                             case DimensionableItemType.AllOpenings:
                                 break;
                             case DimensionableItemType.RoundOrPiledOpening:
-                                tmp += "RB";
+                                imageName += "RB";
                                 break;
                             case DimensionableItemType.OpeningsWithJoiners:
                                 break;
@@ -270,10 +270,10 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
                                 break;
                             case DimensionableItemType.MarkingElement:
                                 // Same suffix as HorizontalElement, so both show the HE image.
-                                tmp += "HE";
+                                imageName += "HE";
                                 break;
                             case DimensionableItemType.WorkshopConnectors:
-                                tmp += "WS";
+                                imageName += "WS";
                                 break;
                             default:
                                 break;
@@ -288,7 +288,7 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
 
                 // Only TabOutterImage changes. TabInnerImage keeps the value set in the
                 // constructor.
-                TabOutterImage = $@"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\{tmp}.png";
+                TabOutterImage = $@"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\{imageName}.png";
             }
             catch
             {
@@ -328,33 +328,33 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string tmp = "NotePositioning";
+                string imageName = "NotePositioning";
                 // With underlines off, the four side flags are ignored and only C can be added.
                 if (settings.DimesnionPrioritys.NotePositioningSettings.PutNoteUnderlines)
                 {
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineTop)
                     {
-                        tmp += "T";
+                        imageName += "T";
                     }
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineBottom)
                     {
-                        tmp += "B";
+                        imageName += "B";
                     }
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineLeft)
                     {
-                        tmp += "L";
+                        imageName += "L";
                     }
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineRight)
                     {
-                        tmp += "R";
+                        imageName += "R";
                     }
                 }
                 if (settings.DimesnionPrioritys.NotePositioningSettings.JoinDimensionCorners)
                 {
-                    tmp += "C";
+                    imageName += "C";
                 }
-                tmp += ".png";
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{tmp}";
+                imageName += ".png";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
             }
             catch { }
         }
@@ -399,21 +399,21 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string tmp = "CommonDimensioning";
+                string imageName = "CommonDimensioning";
                 if (settings.MainElementPriorities.Front())
                 {
-                    tmp += "F";
+                    imageName += "F";
                 }
                 if (settings.MainElementPriorities.Side())
                 {
-                    tmp += "S";
+                    imageName += "S";
                 }
                 if (settings.MainElementPriorities.Back())
                 {
-                    tmp += "B";
+                    imageName += "B";
                 }
-                tmp += ".png";
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{tmp}";
+                imageName += ".png";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
             }
             catch { }
         }
@@ -434,17 +434,17 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string tmp = "DimensioningRules";
+                string imageName = "DimensioningRules";
                 if (settings.PositioningRule == DimensionPositioningRules.TopLevel)
                 {
-                    tmp += "TL";
+                    imageName += "TL";
                 }
                 if (settings.PositioningRule == DimensionPositioningRules.NextSegment)
                 {
-                    tmp += "NS";
+                    imageName += "NS";
                 }
-                tmp += ".png";
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{tmp}";
+                imageName += ".png";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
             }
             catch { }
         }
@@ -467,21 +467,21 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
 
             try
             {
-                string tmp = "NonStandartCuts";
+                string imageName = "NonStandartCuts";
                 if (settings.PositioningRule == DimensionPositioningRules.TopLevel)
                 {
-                    tmp += "TL";
+                    imageName += "TL";
                 }
                 else if (settings.PositioningRule == DimensionPositioningRules.NextSegment)
                 {
-                    tmp += "NS";
+                    imageName += "NS";
                 }
                 if (settings.JoinNonStandartCuts)
                 {
-                    tmp += "J";
+                    imageName += "J";
                 }
-                tmp += ".png";
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{tmp}";
+                imageName += ".png";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
             }
             catch { }
         }
@@ -501,27 +501,27 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string tmp = "StandartCuts";
+                string imageName = "StandartCuts";
                 if (settings.PositioningRule == DimensionPositioningRules.TopLevel)
                 {
-                    tmp += "TL";
+                    imageName += "TL";
                 }
                 else if (settings.PositioningRule == DimensionPositioningRules.NextSegment)
                 {
-                    tmp += "NS";
+                    imageName += "NS";
                 }
                 // JALL takes precedence. When it applies, JoinStandartCuts is not consulted. For
                 // example, TopLevel with both flags gives StandartCutsTLJALL.png.
                 if (settings.JoinStandartAndNonStandartCuts)
                 {
-                    tmp += "JALL";
+                    imageName += "JALL";
                 }
                 else if (settings.JoinStandartCuts)
                 {
-                    tmp += "J";
+                    imageName += "J";
                 }
-                tmp += ".png";
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{tmp}";
+                imageName += ".png";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
             }
             catch { }
         }
@@ -543,30 +543,30 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string tmp = "Openings";
+                string imageName = "Openings";
                 if (settings.PositioningRule == DimensionPositioningRules.TopLevel)
                 {
-                    tmp += "TL";
+                    imageName += "TL";
                 }
                 else if (settings.PositioningRule == DimensionPositioningRules.NextSegment)
                 {
-                    tmp += "NS";
+                    imageName += "NS";
                 }
                 if (settings.JoinOpeningsInOneLine)
                 {
-                    tmp += "J";
+                    imageName += "J";
                 }
                 // Strictly greater than 4, so a value of exactly 4 shows the DC image.
                 if (settings.CutIsOpeningIfBiggerThen > 4)
                 {
-                    tmp += "DO";
+                    imageName += "DO";
                 }
                 else
                 {
-                    tmp += "DC";
+                    imageName += "DC";
                 }
-                tmp += ".png";
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{tmp}";
+                imageName += ".png";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
             }
             catch { }
         }
@@ -588,13 +588,13 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string tmp = "JointDimensions";
+                string imageName = "JointDimensions";
                 if (settings.MainElementSplitOnEquality.SplitDimensionsOnEquality)
                 {
-                    tmp += "J";
+                    imageName += "J";
                 }
-                tmp += ".png";
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{tmp}";
+                imageName += ".png";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
             }
             catch { }
         }
@@ -606,8 +606,7 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms
             TAG = "SmartDimensioningTabTemplate";
             // Only this tab's caption comes from Localization. The other tabs use fixed English
             // strings.
-            string tabName = Localization.GetString("globalCaptionSmartDimensions");
-            DisplayName = tabName;
+            DisplayName = Localization.GetString("globalCaptionSmartDimensions");
             TabOutterImage = $@"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\SmartDimensionsSide.png";
             TabInnerImage = $@"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tabs\SmartDimensionsBottom.png";
         }
