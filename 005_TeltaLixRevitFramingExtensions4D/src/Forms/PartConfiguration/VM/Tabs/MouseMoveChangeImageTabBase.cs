@@ -79,13 +79,11 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 				{
 					if (GLOBAL_STATE.IsSteelTool())
 					{
-						var replaceString = this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal");
-						return replaceString;
+						return this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal");
 					}
 					else
 					{
-						var replaceString = this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorWood");
-						return replaceString;
+						return this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorWood");
 					}
 				}
                 else
@@ -94,8 +92,7 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 					// tool keeps the base folder and falls through to the final return.
 					if (GLOBAL_STATE.IsSteelTool())
 					{
-						var replaceString = this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesM");
-						return replaceString;
+						return this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesM");
 					}
 				}
 			}
@@ -108,21 +105,18 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 				{
 					if (GLOBAL_STATE.IsSteelTool())
 					{
-						var replaceString = this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal");
-						return replaceString;
+						return this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal");
 					}
 					else
 					{
-						var replaceString = this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorWood");
-						return replaceString;
+						return this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorWood");
 					}
 				}
 				else
 				{
 					if (GLOBAL_STATE.IsSteelTool())
 					{
-						var replaceString = this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesM");
-						return replaceString;
+						return this.BaseImagePath.Replace(frameworkImagePath, "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesM");
 					}
 				}
 			}
