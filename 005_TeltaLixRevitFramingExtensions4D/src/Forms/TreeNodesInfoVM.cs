@@ -21,7 +21,7 @@ public class TreeNodesInfoVM
 
     private FrameHostType _ft = FrameHostType.FloorFrame;
 
-    private ConfigurationType ct;
+    private ConfigurationType _ct;
 
     private TreeNodeInfoVM _commonSettings = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionCommonSettings"), @"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Common_Settings.png", "CommonSettings", "WallFrame");
 
@@ -64,7 +64,7 @@ public class TreeNodesInfoVM
     private TreeNodeInfoVM _brace = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionBracing"), @"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Bracing.png", "Brace", "Bracing");
 
     public FrameHostType Ft { get => _ft; set => _ft = value; }
-    public ConfigurationType Ct { get => ct; set => ct = value; }
+    public ConfigurationType Ct { get => _ct; set => _ct = value; }
     public TreeNodeInfoVM CommonSettings { get => _commonSettings; set => _commonSettings = value; }
     public TreeNodeInfoVM WallFraming { get => _wallFraming; set => _wallFraming = value; }
     public TreeNodeInfoVM WindowFraming { get => _windowFraming; set => _windowFraming = value; }
@@ -478,8 +478,8 @@ public class TreeNodesInfoVM
             re.VerticalNogging.IsVisible = true;
             re.Nogging.IsVisible = IsHorizontalNoggingVisible(re.Ct);
             // The flooring captions replace the siding captions set at the top of the method.
-            re.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionLongitudinalFlooring"); ;
-            re.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring"); ;
+            re.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionLongitudinalFlooring");
+            re.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring");
             // These three icons come from the plain "FloorFrame" or "RoofFrame" folders rather
             // than the "_Flooring" ones.
             re.VerAdditionalElements.ResourceImage = @"pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + ftFolder + @"Frame\AddVer.png";
@@ -886,7 +886,7 @@ public class TreeNodesInfoVM
                             return framePrefix + "WindowFraming_Bottom_Trimmer_Studs";
 
                         default:
-                            return WindowFraming.PreviewResourceImage; ;
+                            return WindowFraming.PreviewResourceImage;
                     }
 
                 case "DoorFraming":
@@ -1012,11 +1012,11 @@ public class TreeNodesInfoVM
                                 // their rule parameters, and those are renamed in the same way.
                                 // The nested loop skips only "CustomHeaderSill" and
                                 // "CustomDisplayName".
-                                if (rpProvider is DoubleTabOpeningRuleParameterProviderBase doubeProvider)
+                                if (rpProvider is DoubleTabOpeningRuleParameterProviderBase doubleProvider)
                                 {
                                     try
                                     {
-                                        foreach (var rp in doubeProvider.RuleParameters)
+                                        foreach (var rp in doubleProvider.RuleParameters)
                                         {
                                             if (rp.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> rpSettingsList)
                                             {

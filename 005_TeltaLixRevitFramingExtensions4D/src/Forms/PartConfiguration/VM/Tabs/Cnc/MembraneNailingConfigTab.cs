@@ -13,7 +13,7 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 		{
 			TAG = "MembraneNailingConfigTab";
 			// "Membrane Nailing" is the fallback text used when the key has no translation.
-			DisplayName = FramingLocalizationUtils.GetString("globalCaptionMembraneNailing", "Membrane Nailing"); ;
+			DisplayName = FramingLocalizationUtils.GetString("globalCaptionMembraneNailing", "Membrane Nailing");
 			BaseImagePath = "pack://application:,,,/TeltaLix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\";
 			BaseImageName = "MembraneNailing_Tab";
 			SetDefaultImages();
