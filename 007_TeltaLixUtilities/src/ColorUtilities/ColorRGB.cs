@@ -177,7 +177,7 @@ namespace TeltaLix.Utilities.ColorUtilities
         {
             // GetHue returns degrees in 0..360, so dividing by 360 gives the same 0..1 range that
             // FromHSLA takes.
-            get { return (float)((Color)this).GetHue() / 360f; }
+            get { return ((Color)this).GetHue() / 360f; }
         }
 
         /// <summary>
