@@ -124,8 +124,7 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
             if (collapseButton != null)
             {
-                var button = ((Button)collapseButton).Content as XamlImage;
-                button.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
+                (((Button)collapseButton).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
             }
         }
         public bool IsCollapsed() => Math.Abs(Width - _widthCollapsed) < 1;
@@ -137,15 +136,13 @@ namespace TeltaLix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             if (Width == _widthCollapsed)
             {
                 Width = _widthOnStart;
-                var button = (((Button)sender).Content as XamlImage);
-                button.SetResourceReference(TemplateProperty, "Icon_ArrowsLeft");
+                (((Button)sender).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsLeft");
                 this.Title = _title;
             }
             else
             {
                 Width = _widthCollapsed;
-                var button = (((Button)sender).Content as XamlImage);
-                button.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
+                (((Button)sender).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
                 // The title is cleared when collapsed, and _title is put back on expand.
                 this.Title = "";
             }
