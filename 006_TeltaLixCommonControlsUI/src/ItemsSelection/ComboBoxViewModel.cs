@@ -13,7 +13,7 @@ public class ComboBoxViewModel<T> : ViewModelBaseWithUIValidation
 {
     private ObservableCollection<DisplayModel<T>> _availableItems = new();
 
-    private DisplayModel<T> _selectItem;
+    private DisplayModel<T> _selectedItem;
 
     public ComboBoxViewModel(List<DisplayModel<T>> availableItems, DisplayModel<T> selectedItem)
     {
@@ -25,8 +25,8 @@ public class ComboBoxViewModel<T> : ViewModelBaseWithUIValidation
 
     public DisplayModel<T> SelectedItem
     {
-        get => _selectItem;
-        set => SetProperty(ref _selectItem, value);
+        get => _selectedItem;
+        set => SetProperty(ref _selectedItem, value);
     }
 
     public ObservableCollection<DisplayModel<T>> AvailableItems
