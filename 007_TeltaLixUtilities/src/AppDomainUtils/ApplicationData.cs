@@ -42,9 +42,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
 
             string FileName = Path.Combine(productFolder, subProductFolder);
 
-            string pathToFile = Path.Combine(strSystemFolder, FileName);
-
-            return pathToFile;
+            return Path.Combine(strSystemFolder, FileName);
         }
 
         public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
@@ -106,9 +104,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
             string productF33 = Properties.Resources.ApplicationData_ProductF33;
             string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF33", productF33);
 
-            string pathToFile = Path.Combine(strSystemFolder, productFolder);
-
-            return pathToFile;
+            return Path.Combine(strSystemFolder, productFolder);
         }
 
         /// <summary>
@@ -573,9 +569,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
         {
             string path = Path.Combine(productFolder, subProductFolder);
 
-            string fullPath = GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), path), sFileName, FileExistsAction.None);
-
-            return fullPath;
+            return GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), path), sFileName, FileExistsAction.None);
         }
 
         /// <summary>
@@ -850,9 +844,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
         public static string GetFolderPath(string productFolder, string subProductFolder)
         {
             string path = Path.Combine(productFolder, subProductFolder);
-            string folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), path);
-
-            return folderPath;
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), path);
         }
 
         public static void DeleteFileByFullPath(string fullPath)

@@ -18,7 +18,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF33.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF33.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -35,7 +35,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF33.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF33.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -54,7 +54,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("TeltaLix.Domain.LibraryPath", "").ToString();
+                return GetValue("TeltaLix.Domain.LibraryPath", "");
             }
             catch
             {
@@ -68,7 +68,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -211,7 +211,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF33.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF33.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -221,12 +221,12 @@ namespace TeltaLix.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF33.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF33.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF33.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF33.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -236,7 +236,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF33.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF33.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -246,7 +246,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF33.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF33.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
@@ -346,8 +346,7 @@ namespace TeltaLix.Utilities.AppDomainUtils
 
         public static string GetPanelNameBySmartDock()
         {
-            var panelName = GetValue(SmartDockVendorPanelNameDomainKey, "TOOLS 4 BIM");
-            return panelName;
+            return GetValue(SmartDockVendorPanelNameDomainKey, "TOOLS 4 BIM");
         }
 
         #endregion Publics
